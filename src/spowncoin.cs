@@ -1,0 +1,24 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class spowncoin : MonoBehaviour {
+
+    // Use this for initialization
+    public GameObject coin;
+    void Start () {
+        StartCoroutine(Spawn());
+    }
+	
+	IEnumerator Spawn()
+    {
+        while (av.lose == false)
+        {
+
+            Instantiate(coin, new Vector2(Random.Range(-1.7f, 1.7f), 5.9f), Quaternion.identity);
+            yield return new WaitForSeconds(Random.Range(0.5f,2));
+        }
+
+    }
+
+}

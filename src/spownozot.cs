@@ -1,0 +1,26 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class spownozot : MonoBehaviour
+{
+
+    // Use this for initialization
+    public GameObject Prefab;
+    void Start()
+    {
+        StartCoroutine(Spawn());
+    }
+
+    IEnumerator Spawn()
+    {
+        while (av.lose == false)
+        {
+
+            Instantiate(Prefab, new Vector2(Random.Range(-1.7f, 1.7f), 5.9f), Quaternion.identity);
+            yield return new WaitForSeconds(Random.Range(24f, 45));
+        }
+
+    }
+
+}

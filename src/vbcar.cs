@@ -1,0 +1,34 @@
+using UnityEngine;
+
+public class vbcar : MonoBehaviour {
+
+    // Use this for initialization
+    [SerializeField]
+    void Awake()
+    {
+        transform.localScale = new Vector3(0, 0, 0);
+
+        if (Player.k == true)
+        {
+            transform.localScale = new Vector3(0.6f,0.6f,0);
+        }
+
+
+    }
+	
+	// Update is called once per frame
+	void Update ()
+	{
+        if (Player.k == false)
+        {
+            transform.localScale = new Vector3(0, 0, 0);
+        }
+
+	    if (Player.k == true)
+	    {
+	        transform.localScale = new Vector3(0.6f, 0.6f, 0);
+        }
+
+
+    }
+}

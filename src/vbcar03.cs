@@ -1,0 +1,35 @@
+using UnityEngine;
+
+public class vbcar03 : MonoBehaviour
+{
+
+    // Use this for initialization
+    [SerializeField]
+    void Awake()
+    {
+        transform.localScale = new Vector3(0, 0, 0);
+
+        if (Player.s03 == true)
+        {
+            transform.localScale = new Vector3(0.6f, 0.6f, 0);
+        }
+
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        if (Player.s03 == false)
+        {
+            transform.localScale = new Vector3(0, 0, 0);
+        }
+
+        if (Player.s03 == true)
+        {
+            transform.localScale = new Vector3(0.6f, 0.6f, 0);
+        }
+
+
+    }
+}

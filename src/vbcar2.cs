@@ -1,0 +1,34 @@
+using UnityEngine;
+
+public class vbcar2 : MonoBehaviour {
+
+    // Use this for initialization
+    [SerializeField]
+    void Awake()
+    {
+        transform.localScale = new Vector3(0, 0, 0);
+
+        if (Player.k01 == true)
+        {
+            transform.localScale = new Vector3(0.6f,0.6f,0);
+        }
+
+
+    }
+	
+	// Update is called once per frame
+	void Update ()
+	{
+        if (Player.k01 == false)
+        {
+            transform.localScale = new Vector3(0, 0, 0);
+        }
+
+	    if (Player.k01 == true)
+	    {
+	        transform.localScale = new Vector3(0.6f, 0.6f, 0);
+        }
+
+
+    }
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Score2 : MonoBehaviour {
+
+    public static float datat;
+}

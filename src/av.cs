@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class av : MonoBehaviour {
+
+    public static bool lose;
+}

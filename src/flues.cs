@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class flues : MonoBehaviour {
+
+    public static bool losef;
+}

@@ -11,7 +11,7 @@ public class LevelMarkerThree : MonoBehaviour {
     public static bool IsPressed;
     public static bool IsRaised;
 
-    void start()
+    void Start()
     {
         karta = 1;
     }

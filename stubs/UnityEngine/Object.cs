@@ -74,7 +74,7 @@ namespace UnityEngine
 
     public class MonoBehaviour : Component
     {
-        public bool started;
+        internal bool started;
 
         public void StartCoroutine(IEnumerator routine)
         {

@@ -15,14 +15,14 @@ namespace UnityEngine
         public static List<GameObject> objects = new List<GameObject>();
         public static Action<string> build;
         public static string scene, next;
-        public static float time;
+        public static double time;
         public static float deltaTime = 1f / 64;
         public static bool quit;
         // What the player presses in the next frame: the key is held for that frame.
         public static GameObject click;
         public static KeyCode? key;
         static GameObject released;
-        static Dictionary<IEnumerator, float> coroutines = new Dictionary<IEnumerator, float>();
+        static Dictionary<IEnumerator, double> coroutines = new Dictionary<IEnumerator, double>();
 
         // Drops the scene's objects and coroutines and builds the named scene.
         public static void Load(string name)
@@ -51,14 +51,8 @@ namespace UnityEngine
                 script.started = true;
                 Send(script, "Start");
             }
-            foreach (var component in released == null ? new List<Component>() : released.components)
-            {
-                Send(component, "OnMouseUp");
-            }
-            foreach (var component in click == null ? new List<Component>() : click.components)
-            {
-                Send(component, "OnMouseDown");
-            }
+            released?.SendMessage("OnMouseUp");
+            click?.SendMessage("OnMouseDown");
             released = click;
             click = null;
             foreach (var script in scripts)
@@ -79,7 +73,7 @@ namespace UnityEngine
 
         public static void Run(float seconds)
         {
-            for (float end = time + seconds; time < end;)
+            for (double end = time + seconds; time < end;)
             {
                 Frame();
             }

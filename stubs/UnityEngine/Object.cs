@@ -45,6 +45,14 @@ namespace UnityEngine
             return component;
         }
 
+        public void SendMessage(string methodName)
+        {
+            foreach (var component in components)
+            {
+                Engine.Send(component, methodName);
+            }
+        }
+
         public T GetComponent<T>()
         {
             return components.OfType<T>().FirstOrDefault();

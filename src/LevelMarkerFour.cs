@@ -14,15 +14,12 @@ public class LevelMarkerFour : MonoBehaviour
     {
         if (LevelMarkerThree.karta > 1)
         {
-            IsReleased = false;
             LevelMarkerThree.karta--;
             IsPressed = true;
             IsReleased = false;
         }
         else
         {
-
-            LevelMarkerThree.karta = LevelMarkerThree.karta;
             IsReleased = true;
         }
     }

@@ -24,12 +24,6 @@ public class LevelMarkerOne : MonoBehaviour {
             karta++;
             IsPressed = true;
         }
-        else
-        {
-
-            karta = karta;
-
-        }
     }
     private void OnMouseUp()
     {

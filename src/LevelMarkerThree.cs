@@ -22,12 +22,6 @@ public class LevelMarkerThree : MonoBehaviour {
             karta++;
             IsPressed = true;
         }
-        else
-        {
-
-            karta = karta;
-
-        }
     }
     private void OnMouseUp()
     {

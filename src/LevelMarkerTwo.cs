@@ -23,12 +23,6 @@ public class LevelMarkerTwo : MonoBehaviour
             LevelMarkerOne.karta--;
             IsPressed = true;
         }
-        else
-        {
-
-            LevelMarkerOne.karta = LevelMarkerOne.karta;
-
-        }
     }
     private void OnMouseUp()
     {

@@ -3,7 +3,6 @@ using UnityEngine.SceneManagement;
 
 public class restart2 : MonoBehaviour
 {
-   [SerializeField]
    void Awake()
     {
         Player.start = false;

@@ -3,7 +3,6 @@ using UnityEngine.SceneManagement;
 
 public class start : MonoBehaviour {
 
-    [SerializeField]
     public static float datat;
       
     void Awake () {

@@ -3,7 +3,6 @@ using UnityEngine;
 public class vbcar : MonoBehaviour {
 
     // Use this for initialization
-    [SerializeField]
     void Awake()
     {
         transform.localScale = new Vector3(0, 0, 0);

@@ -4,7 +4,6 @@ public class vbcar05 : MonoBehaviour
 {
 
     // Use this for initialization
-    [SerializeField]
     void Awake()
     {
         transform.localScale = new Vector3(0, 0, 0);
